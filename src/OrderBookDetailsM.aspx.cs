@@ -281,7 +281,7 @@ public partial class OrderBookDetailsM : FT.BasePage
         catch (Exception ex)
         {
             // Log
-            ErrorLog.WriteLog("TradeBookDetialsM.aspx", "GetOrderBookDetials", GenericConfigManager.EXCEPTION_STACKTRACE_STATUS, ex);
+            ErrorLog.WriteLog("OrderBookDetialsM.aspx", "GetOrderBookDetials", GenericConfigManager.EXCEPTION_STACKTRACE_STATUS, ex);
         }
     }
 }

@@ -1,0 +1,10 @@
+using System;
+
+namespace FT.TradingBL
+{
+    // The signed-in user.
+    public class User
+    {
+        public string UserId { get; set; }
+    }
+}
