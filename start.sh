@@ -6,3 +6,4 @@ cd "$(dirname "$0")"
 mkdir -p .run/logs
 fastcgi-mono-server4 /applications=/:"$PWD/src" /socket=tcp:127.0.0.1:9000 > .run/logs/mono.log 2>&1 &
 nginx -p "$PWD/.run/" -c "$PWD/nginx.conf"
+for i in $(seq 30); do curl -sf -o /dev/null http://127.0.0.1:8080/CSS/Grid.css && break; sleep 1; done

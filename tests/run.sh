@@ -4,7 +4,6 @@
 cd "$(dirname "$0")/.."
 url=http://127.0.0.1:8080 log=src/App_Data/ErrorLog.txt jar=$(mktemp) pass=0 fail=0
 curl -sf -o /dev/null $url/CSS/Grid.css || ./start.sh
-for i in $(seq 60); do curl -sf -o /dev/null $url/CSS/Grid.css && break; sleep 1; done
 sqlite3 src/App_Data/OrderBook.db "DELETE FROM OrderBook WHERE UserId LIKE 'test%';
 INSERT INTO OrderBook (UserId, GatewayOrderNo, MappedMarketSegmentId, InstrumentName, Symbol, Series, Expirydate, OptionType,
 BuyOrSell, OriginalQty, DisclosedQty, Price, DecimalLocator, TriggerPrice, POS, SPOS, OrderStatus, COL) VALUES
