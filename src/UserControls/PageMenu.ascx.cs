@@ -1,5 +1,4 @@
 using System;
-using System.Web.UI;
 
 public partial class PageMenu : System.Web.UI.UserControl
 {
