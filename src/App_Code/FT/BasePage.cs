@@ -1,4 +1,3 @@
-
 namespace FT
 {
     // The base of the site's pages.

@@ -1,4 +1,3 @@
-
 namespace FT.TradingBL
 {
     public enum BuyOrSell

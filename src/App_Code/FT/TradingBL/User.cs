@@ -1,4 +1,3 @@
-
 namespace FT.TradingBL
 {
     // The signed-in user.
