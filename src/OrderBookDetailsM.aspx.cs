@@ -12,7 +12,7 @@ public partial class OrderBookDetailsM : FT.BasePage
 {
     protected string strCSS = string.Empty;
  
-    FT.TradingBL.User objUser;
+    User objUser;
 
     protected void Page_Load(object sender, EventArgs e)
     {
@@ -30,7 +30,7 @@ public partial class OrderBookDetailsM : FT.BasePage
                     PMUC1.CreatePageMenu("Reports");
                     if (Request.QueryString["GWOrdNo"] != null)
                     {
-                        GetOrderBookDetials(Request.QueryString["GWOrdNo"].ToString());
+                        GetOrderBookDetials(Request.QueryString["GWOrdNo"]);
                     }
                 }
             }
@@ -38,7 +38,7 @@ public partial class OrderBookDetailsM : FT.BasePage
         catch (Exception ex)
         {
             // Errors are logged and not rethrown, so the page still renders after a failure.
-            FT.GenericBL.ErrorLog.WriteLog("OrderBookDetialsM.aspx", "Page_Load", FT.GenericBL.GenericConfigManager.EXCEPTION_STACKTRACE_STATUS, ex);
+            ErrorLog.WriteLog("OrderBookDetialsM.aspx", "Page_Load", GenericConfigManager.EXCEPTION_STACKTRACE_STATUS, ex);
         }
     }
     public void GetOrderBookDetials(string strGatewayOrderNo)
@@ -47,7 +47,7 @@ public partial class OrderBookDetailsM : FT.BasePage
         {
             // Every field on the page is read from this one lookup. If anything throws, the error
             // is logged and the rows not yet filled keep their markup content.
-            FT.TradingBL.OrderDetails objDetails = new FT.TradingBL.OrderDetails(strGatewayOrderNo, objUser, true);
+            OrderDetails objDetails = new OrderDetails(strGatewayOrderNo, objUser, true);
 
             tdExOrderNo.InnerText = objDetails.ExchangeOrderNo;
             if (tdExOrderNo.InnerText == "")
